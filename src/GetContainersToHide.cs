@@ -21,5 +21,5 @@ public class GetContainersToHide {
     /// GetContainers.
     /// </summary>
     public static readonly string[] restartHomeHide = { "PopUpContainer", "GameOverContainer", "VictoryContainer", "PlaySettingsContainer", "GameContainer", "GameTopContainer", "AnswerContainer", "GameBotContainer" };
-    public static readonly string[] victoryLostLifeHide = { "VictoryContainer", "PopUpContainer", "LostLiveContainer" };
+    public static readonly string[] victoryLostLifeHide = { "VictoryContainer", "PopUpContainer", "LostLifeContainer" };
 }
