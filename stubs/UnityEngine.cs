@@ -492,11 +492,11 @@ namespace UnityEngine
 
     public static class Resources
     {
-        // Reads Resources/NAME.xml beside the assembly.
+        // Reads Resources/NAME.xml beside the program's assemblies.
         public static Object Load(string path)
         {
-            string folder = Path.GetDirectoryName(typeof(Resources).Assembly.Location);
-            return new TextAsset { text = File.ReadAllText(Path.Combine(folder, "Resources", path + ".xml")) };
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", path + ".xml");
+            return new TextAsset { text = File.ReadAllText(file) };
         }
     }
 
