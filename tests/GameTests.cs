@@ -223,7 +223,9 @@ public class GameTests
         Jump(18);
         Do("wait 0.5");
         Assert.False(Shown("VictoryContainer"));
-        Do("pause", "resume");
+        Do("pause");
+        Assert.False(Shown("VictoryContainer"));
+        Do("resume");
         Assert.True(Shown("VictoryContainer"));
     }
 
