@@ -321,8 +321,9 @@ public class CheckLevels : MonoBehaviour
             case 5:
                 _prefabAnimators[0].SetTrigger("Exit");
                 _prefabAnimators[1].SetTrigger("Exit");
-                // This undoes the AnswerZero rename from LevelFiveWoof. If the level is left
-                // before the coroutine ends, the coroutine can still rename a button afterwards.
+                // A bounce still running is stopped, so it renames no button of a later level.
+                StopCoroutine("LevelFiveWoof");
+                // This undoes the AnswerZero rename from LevelFiveWoof.
                 m_levelController._answerObjects[0].name = "FirstAnswer";
                 m_levelController._answerObjects[1].name = "SecondAnswer";
                 m_levelController._answerObjects[2].name = "ThirdAnswer";
@@ -400,7 +401,7 @@ public class CheckLevels : MonoBehaviour
     {
         // The upper bound is exclusive, so this yields 1, 2 or 3 bounces, never 4.
         int times = Random.Range(1, 4);
-        StartCoroutine(LevelFiveWoof(times));
+        StartCoroutine("LevelFiveWoof", times);
     }
     private IEnumerator LevelFiveWoof(int times)
     {

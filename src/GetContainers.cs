@@ -15,6 +15,7 @@ public class GetContainers {
     {
         GameObject[] containers = GameObject.FindGameObjectsWithTag("Container");
         _allContainers = new string[containers.Length];
+        _containerHash.Clear();
 
         int count = 0;
         foreach (GameObject container in containers)

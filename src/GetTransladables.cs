@@ -15,6 +15,7 @@ public  class GetTransladables {
     {
         GameObject[] transladables = GameObject.FindGameObjectsWithTag("Language");
         _allTransladables = new string[transladables.Length];
+        _transladableHash.Clear();
 
         int count = 0;
         foreach (GameObject transladable in transladables)

@@ -10,6 +10,10 @@ public class Level20Win : MonoBehaviour {
     void OnMouseUp()
     {
         if (level20Controller.canPlay())
+        {
+            // Cancels the pending bomb timeout, so a win cannot be followed by a loss.
+            level20Controller.bombController.CancelInvoke();
             level20Controller.win();
+        }
     }
 }

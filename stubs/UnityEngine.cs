@@ -149,9 +149,9 @@ namespace UnityEngine
         }
 
         // Started by name, so that StopCoroutine can find it by that name.
-        public void StartCoroutine(string methodName)
+        public void StartCoroutine(string methodName, object value = null)
         {
-            Run(new Routine { name = methodName, steps = (IEnumerator)Engine.Call(this, methodName) });
+            Run(new Routine { name = methodName, steps = (IEnumerator)Engine.Call(this, methodName, value) });
         }
 
         public void StopCoroutine(string methodName)

@@ -178,6 +178,14 @@ public class GameTests
     }
 
     [Fact]
+    public void Level5_LeftBeforeTheBouncesEnd_RenamesNoLaterAnswer()
+    {
+        Reach(5);
+        Do("tap PauseButton", "tap RestartButton", "wait 3");
+        Assert.DoesNotContain(_level._answerObjects, a => a.name == "AnswerZero");
+    }
+
+    [Fact]
     public void Level9_TheHighlightedAnswerMoves_AndTappingItIsRight()
     {
         Reach(9);
@@ -290,6 +298,15 @@ public class GameTests
         Do("tap NextButton");
         Assert.True(Shown("TittleScreenContainer"));
         Assert.False(Shown("GameContainer") || _level.m_checkLevels._levelsContainer[3].activeSelf);
+    }
+
+    [Fact]
+    public void Level20_TheWinTargetDefusesTheBombToo()
+    {
+        Reach(20);
+        Do("tap Level20Win", "wait 1.5");
+        Assert.True(Shown("VictoryContainer"));
+        Assert.Equal("3", Lives);
     }
 
     [Fact]
