@@ -287,26 +287,19 @@ public class GameTests
         Assert.Equal("2", Lives);
     }
 
-    [Fact]
-    public void Level20_TheButtonDefusesTheBomb_AndTheLastLevelGoesHome()
+    [Theory]
+    [InlineData("Level20Button")]
+    [InlineData("Level20Win")]
+    public void Level20_EachWinTargetDefusesTheBomb_AndTheLastLevelGoesHome(string target)
     {
         Reach(20);
-        Do("tap Level20Button", "wait 1.5");
+        Do("tap " + target, "wait 1.5");
         Assert.True(Shown("VictoryContainer"));
         Assert.Equal("3", Lives);
 
         Do("tap NextButton");
         Assert.True(Shown("TittleScreenContainer"));
         Assert.False(Shown("GameContainer") || _level.m_checkLevels._levelsContainer[3].activeSelf);
-    }
-
-    [Fact]
-    public void Level20_TheWinTargetDefusesTheBombToo()
-    {
-        Reach(20);
-        Do("tap Level20Win", "wait 1.5");
-        Assert.True(Shown("VictoryContainer"));
-        Assert.Equal("3", Lives);
     }
 
     [Fact]
