@@ -281,9 +281,9 @@ public class AnimationPlayer : MonoBehaviour
 
 	#endregion
 
-	#region Animations: LostLove
+	#region Animations: LostLife
 
-	public void LostLoveIn()
+	public void LostLifeIn()
 	{
 		m_lostLifeAnimator.Play("lostLifeEntry");
 	}

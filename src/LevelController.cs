@@ -221,7 +221,7 @@ public class LevelController : MonoBehaviour {
             if (_lives > 0)
             {
                 SetContainers(GetContainersToShow.lifeLostShow, true);
-                m_animationPlayer.LostLoveIn();
+                m_animationPlayer.LostLifeIn();
                 m_lostLifeAnimation.OnLostLife();
             }
             else
