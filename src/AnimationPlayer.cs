@@ -29,11 +29,11 @@ public class AnimationPlayer : MonoBehaviour
 
 	const float _halfSpeed = 0.5f;
 	const int   _normalSpeed = 1;
-	const float _oneHalfSpeed = 1.5f;
+	const float _oneAndHalfSpeed = 1.5f;
 	const int   _doubleSpeed = 2;
-	const float _oneTwoSpeed = 2.5f;
+	const float _twoAndHalfSpeed = 2.5f;
 	const int   _tripleSpeed = 3;
-	const float _oneThreeSpeed = 3.5f;
+	const float _threeAndHalfSpeed = 3.5f;
 	const int   _quadSpeed = 4;
 
 	#endregion
@@ -61,18 +61,18 @@ public class AnimationPlayer : MonoBehaviour
 	public void InitAnimationSpeed()
 	{	
 		// borders
-		m_menuBordersAnimator["menuBordersMainEntry"].speed = _oneHalfSpeed; 
+		m_menuBordersAnimator["menuBordersMainEntry"].speed = _oneAndHalfSpeed; 
 
 		m_menuBordersAnimator["menuBordersPlayEntry"].speed = _doubleSpeed;
 		// 4 × 2.5 = 10, so a 1 s exit finishes in 0.1 s.
-		m_menuBordersAnimator["menuBordersPlayExit"].speed = _quadSpeed*2.5f; 
+		m_menuBordersAnimator["menuBordersPlayExit"].speed = _quadSpeed*_twoAndHalfSpeed; 
 
 		m_menuBordersAnimator["menuBordersSettingsEntry"].speed = _tripleSpeed;
 		// Also 10, the same rate as the play exit.
-		m_menuBordersAnimator["menuBordersSettingsExit"].speed = _quadSpeed*2.5f; //settingsLanguages goes out very fast
+		m_menuBordersAnimator["menuBordersSettingsExit"].speed = _quadSpeed*_twoAndHalfSpeed; //settingsLanguages goes out very fast
 
 		//logo
-		m_menuLogoAnimator["logoMainEntry"].speed = _oneHalfSpeed;
+		m_menuLogoAnimator["logoMainEntry"].speed = _oneAndHalfSpeed;
 
 		m_menuLogoAnimator["logoPlayEntry"].speed = _tripleSpeed;
 		m_menuLogoAnimator["logoPlayExit"].speed = _tripleSpeed;
@@ -80,10 +80,10 @@ public class AnimationPlayer : MonoBehaviour
 		m_menuLogoAnimator["logoSettingsEntry"].speed = _quadSpeed;
 		// 3.5 here, slower than the buttons' 7 and the borders' 10, so the three exits finish at
 		// different times.
-		m_menuLogoAnimator["logoSettingsExit"].speed = _oneThreeSpeed; //settingsLanguages goes out very fast
+		m_menuLogoAnimator["logoSettingsExit"].speed = _threeAndHalfSpeed; //settingsLanguages goes out very fast
 
 		// buttons
-		m_menuButtonsAnimator["menuButtonsMainEntry"].speed = _oneHalfSpeed;
+		m_menuButtonsAnimator["menuButtonsMainEntry"].speed = _oneAndHalfSpeed;
 
 		m_menuButtonsAnimator["menuButtonsPlayEntry"].speed = _tripleSpeed;
 		m_menuButtonsAnimator["menuButtonsPlayExit"].speed = _tripleSpeed;
@@ -93,8 +93,8 @@ public class AnimationPlayer : MonoBehaviour
 		m_menuButtonsAnimator["menuButtonsSettingsExit"].speed = _quadSpeed*1.75f;  //settingsLanguages goes out very fast
 
 		//settings
-		m_settingsAnimator["settingsEntry"].speed = _oneThreeSpeed;
-		m_settingsAnimator["settingsExit"].speed = _oneThreeSpeed;
+		m_settingsAnimator["settingsEntry"].speed = _threeAndHalfSpeed;
+		m_settingsAnimator["settingsExit"].speed = _threeAndHalfSpeed;
 
 		//Answers
 		m_answerAnimator["answerMainEntry"].speed = _tripleSpeed;
