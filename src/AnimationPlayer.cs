@@ -129,10 +129,6 @@ public class AnimationPlayer : MonoBehaviour
 		m_playSettingsAnimator["playSettingsEntry"].speed = _tripleSpeed;
 		m_playSettingsAnimator["playSettingsExit"].speed = _tripleSpeed;
 
-		//PlaySettings
-		m_playSettingsAnimator["playSettingsEntry"].speed = _tripleSpeed;
-		m_playSettingsAnimator["playSettingsExit"].speed = _tripleSpeed;
-
 		//RateUs
 		m_rateUsAnimator["RateUsEntry"].speed = _tripleSpeed;
 		m_rateUsAnimator["RateUsExit"].speed = _tripleSpeed;
