@@ -578,7 +578,7 @@ public class CheckLevels : MonoBehaviour
     {
         for (int i = 0; i < _prefabButtons.Length; i++)
         {
-            _prefabButtons[i].interactable = !(disable);
+            _prefabButtons[i].interactable = !disable;
         }
     }
 }

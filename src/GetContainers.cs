@@ -29,8 +29,7 @@ public class GetContainers {
     //Get a single container
     public static GameObject GetSingleContainer(string name)
     {
-        GameObject container = (GameObject)_containerHash[name];
-        return container;
+        return (GameObject)_containerHash[name];
     }
 
     //Get an array of containers

@@ -29,8 +29,7 @@ public  class GetTransladables {
     //Get a single Language
     public static GameObject GetSingleTransladable(string name)
     {
-        GameObject transladable = (GameObject)_transladableHash[name];
-        return transladable;
+        return (GameObject)_transladableHash[name];
     }
 
     //Get an array of languages
